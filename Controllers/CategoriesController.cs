@@ -1,0 +1,13 @@
+using System.Web.Mvc;
+
+namespace App.Controllers
+{
+    public class CategoriesController : Controller
+    {
+        public ActionResult Index()
+        {
+            ViewBag.Domain = Request.ApplicationPath.TrimEnd('/');
+            return View();
+        }
+    }
+}
