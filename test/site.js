@@ -1,14 +1,16 @@
 // Test harness: starts the site with start.sh before a file's tests and stops it after them,
-// and opens pages in headless Chromium.
+// opens pages in headless Chromium, and puts App_Data/categories.json back as it was.
 const { spawn } = require('node:child_process');
+const fs = require('node:fs');
 const { before, after } = require('node:test');
 const { chromium } = require('playwright-core');
 
-const root = __dirname + '/..';
+const root = __dirname + '/..', data = root + '/App_Data/categories.json';
 const base = 'http://127.0.0.1:8080';
-let server, browser;
+let server, saved, browser;
 
 before(async () => {
+  saved = fs.readFileSync(data);
   server = spawn(root + '/start.sh', { detached: true, stdio: 'ignore' });
   for (let i = 0; i < 120; i++) {
     try { if ((await fetch(base + '/')).ok) return; } catch {}
@@ -20,6 +22,7 @@ before(async () => {
 after(async () => {
   if (browser) await browser.close();
   process.kill(-server.pid);
+  fs.writeFileSync(data, saved);
 });
 
 exports.base = base;
