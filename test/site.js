@@ -22,6 +22,7 @@ before(async () => {
 after(async () => {
   if (browser) await browser.close();
   process.kill(-server.pid);
+  await new Promise(r => server.on('exit', r));
   fs.writeFileSync(data, saved);
 });
 
