@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Web.Mvc;
 using System.Web.Script.Serialization;
