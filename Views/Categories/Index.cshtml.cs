@@ -174,8 +174,8 @@ WriteLiteral("\r\n        ");
 
 WriteLiteral("\r\n    </script>\r\n\r\n    <!--用户添加/编辑窗口-->\r\n    <div");
 
-// The edit form stays hidden until a script opens it in a layer. The v-model bindings suggest a
-// Vue instance is mounted on this container.
+// The edit form stays hidden until a script opens it in a layer. The v-model bindings are held by
+// the Vue instance that the page script mounts on the form inside.
 WriteLiteral(" id=\"divEdit\"");
 
 WriteLiteral(" style=\"display: none\"");
